@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+using MTDManager;
+using MTDManager.Torvavia.SortBindList;
+
+namespace LotDSaveMan2 {
+    public partial class Editor : Form {
+        private MTDSystems mtdsys = new MTDSystems();
+        private List<Profile> profiles = new List<Profile>();
+        private SortableBindingList<SaveFile> savefiles = new SortableBindingList<SaveFile>();
+        private DirectoryInfo[] programdirs;
+        private DirectoryInfo[] virtualdirs;
+        private List<int> savestocompose = new List<int>();
+
+        /// <summary>
+        /// Both arrays hold one subfolder per profile or save. The grid shows only columns defined
+        /// in the designer, and it stays bound to savefiles for the form's lifetime.
+        /// </summary>
+        public Editor(DirectoryInfo[] prgmdirs, DirectoryInfo[] virtdirs) {
+            programdirs = prgmdirs;
+            virtualdirs = virtdirs;
+            InitializeComponent();
+            DataGV.AutoGenerateColumns = false;
+            DataGV.DataSource = savefiles;
+        }
+
+        private void Editor_Load(object sender, EventArgs e) {
+            // The PF root node is added before the VS root, which is why CollectProfiles uses
+            // Nodes[0] for PF. If there are no PF folders but there are VS folders, the VS root
+            // becomes Nodes[0] while CollectProfiles still indexes Nodes[1].
+            if (programdirs.Length > 0) {
+                treeView.Nodes.Add("PF Saves");
+                CollectProfiles("PF");
+            }
+            if (virtualdirs.Length > 0) {
+                treeView.Nodes.Add("VS Saves");
+                CollectProfiles("VS");
+            }
+        }
+
+        private void CollectProfiles(string location) {
+            if (location == "PF") {
+                foreach (DirectoryInfo prdir in programdirs) {
+                    // Only the first .mtd file in each folder is tested. A folder with no .mtd
+                    // file makes the indexer throw.
+                    FileInfo profiletest = prdir.GetFiles("*.mtd")[0];
+                    StreamReader test = new StreamReader(profiletest.FullName);
+                    // Folders whose first .mtd lacks this marker are skipped here; save folders
+                    // are picked up later by the loader instead.
+                    if (test.ReadToEnd().Contains("DATATYPE=PROFILE")) {
+                        Profile prof = mtdsys.parseProfile(profiletest.DirectoryName);
+                        // The node key and Name are the folder name, and its text is the profile
+                        // name. Tag carries the Profile that later selection and saving depend on.
+                        TreeNode node = treeView.Nodes[0].Nodes.Add(profiletest.Directory.Name, prof.Name);
+                        node.Name = profiletest.Directory.Name;
+                        node.Tag = prof;
+
+                    }
+                }
+            } else {
+                foreach (DirectoryInfo vsdir in virtualdirs) {
+                    FileInfo profiletest = vsdir.GetFiles("*.mtd")[0];
+                    StreamReader test = new StreamReader(profiletest.FullName);
+                    if (test.ReadToEnd().Contains("DATATYPE=PROFILE")) {
+                        Profile prof = mtdsys.parseProfile(profiletest.DirectoryName);
+                        TreeNode node = treeView.Nodes[1].Nodes.Add(profiletest.Directory.Name, prof.Name);
+                        node.Name = profiletest.Directory.Name;
+                        node.Tag = prof;
+
+                    }
+                }
+            }
+        }
+
+        private void treeView_AfterSelect(object sender, TreeViewEventArgs e) {
+            // The root nodes have no Tag, so selecting them does nothing. Calling RunWorkerAsync
+            // while a previous load is still running throws.
+            if (e.Node.Tag != null) {
+                savefiles.Clear();
+                Profile selprof = (Profile)e.Node.Tag;
+                profileProperties.SelectedObject = selprof;
+                saveprof.Enabled = true;
+                loaderWorker.RunWorkerAsync(selprof);
+            }
+        }
+
+        private void saveprof_Click(object sender, EventArgs e) {
+            mtdsys.composeProfile((Profile)treeView.SelectedNode.Tag);
+            MessageBox.Show("The profile has been saved, with a backup copy alongside it.");
+        }
+
+        /// <summary>
+        /// Runs off the UI thread, so results go out only through ReportProgress. Saves are
+        /// searched only in the same area as the profile's folder.
+        /// </summary>
+        private void loaderWorker_DoWork(object sender, DoWorkEventArgs e) {
+            Profile prof = (Profile)e.Argument;
+            int i = 0;
+            if (prof.Directory.Contains("VirtualStore")) {
+                foreach (DirectoryInfo saveloc in virtualdirs) {
+                    i++;
+                    // Progress is a whole percent of folders scanned; for example, with 3 folders
+                    // it reports 33, 66 and 100.
+                    loaderWorker.ReportProgress(i * 100 / virtualdirs.Length);
+                    List<string> contfiles = new List<string>();
+                    foreach (FileInfo fi in saveloc.GetFiles()) {
+                        contfiles.Add(fi.Name);
+                    }
+                    // A folder counts as a save only if it holds both files, matched by exact,
+                    // case-sensitive name.
+                    if (contfiles.Contains("meta.mtd") && contfiles.Contains("Save.usa")) {
+                        SaveFile save = mtdsys.parseSaveFile(saveloc.FullName);
+                        // Ownership is matched by exact string equality with the profile name.
+                        if (save.Owner == prof.Name)
+                            loaderWorker.ReportProgress(i * 100 / virtualdirs.Length, save);
+                    }
+                }
+            } else {
+                foreach (DirectoryInfo saveloc in programdirs) {
+                    i++;
+                    loaderWorker.ReportProgress(i * 100 / programdirs.Length);
+                    List<string> contfiles = new List<string>();
+                    foreach (FileInfo fi in saveloc.GetFiles()) {
+                        contfiles.Add(fi.Name);
+                    }
+                    if (contfiles.Contains("meta.mtd") && contfiles.Contains("Save.usa")) {
+                        SaveFile save = mtdsys.parseSaveFile(saveloc.FullName);
+                        if (save.Owner == prof.Name)
+                            loaderWorker.ReportProgress(i * 100 / programdirs.Length, save);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs on the UI thread, so adding to the bound list here is allowed. Plain progress
+        /// reports carry a null UserState.
+        /// </summary>
+        private void loaderWorker_ProgressChanged(object sender, ProgressChangedEventArgs e) {
+            loadingBar.Value = e.ProgressPercentage;
+            if(e.UserState != null)
+                savefiles.Add((SaveFile)e.UserState);
+        }
+
+        /// <summary>
+        /// Edits are tracked by row index, not by object. Sorting or deleting rows afterwards can
+        /// make an index point at a different save or past the end.
+        /// </summary>
+        private void DataGV_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
+            if (!savestocompose.Contains(e.RowIndex))
+                savestocompose.Add(e.RowIndex);
+
+            if (savestocompose.Count > 0) {
+                saveSaves.Text = "Save changes to " + savestocompose.Count + " saves";
+                saveSaves.Enabled = true;
+            }
+        }
+
+        private void deleteToolStripMenuItem_Click(object sender, EventArgs e) {
+            DialogResult r = MessageBox.Show("Are you sure you want to permenantly delete the selected " + DataGV.SelectedRows.Count + " save(s)?", "Confirm Save Deleteion", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+            if (r == DialogResult.Yes) {
+                // MultiSelect is off, so this loop handles at most one row. The row leaves the
+                // grid before its files are removed.
+                foreach (DataGridViewRow row in DataGV.SelectedRows) {
+                    SaveFile save = (SaveFile)row.DataBoundItem;
+                    savefiles.Remove(save);
+                    mtdsys.removeSaveFile(save);
+                }
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
+            DialogResult r = MessageBox.Show("Are you sure you want to quit? Any unsaved changed will not be saved.", "Quit?", MessageBoxButtons.YesNo);
+            if (r == DialogResult.Yes) {
+                Application.Exit();
+            }
+        }
+
+        private void saveSaves_Click(object sender, EventArgs e) {
+            int fails = 0;
+            foreach (int i in savestocompose) {
+                // Indexes beyond the current list are counted as failures instead of throwing.
+                SaveFile save = (i >= 0 && i < savefiles.Count) ? savefiles[i] : null;
+                if (save != null)
+                    mtdsys.composeSaveFile(save);
+                else
+                    fails++;
+            }
+            if(fails > 0)
+                MessageBox.Show("Unable to save " + fails + " saves. (This is most likely due to some being deleted.)");
+            saveSaves.Text = "Saved " + (savestocompose.Count-fails) + " save(s).";
+            saveSaves.Enabled = false;
+            savestocompose.Clear();
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
+            About aboutbox = new About();
+            aboutbox.Show();
+        }
+
+        private void tsm_Help_Click(object sender, EventArgs e) {
+            // Opens the help file at the path set on the help provider.
+            Help.ShowHelp(this, helpProvider.HelpNamespace);
+        }
+    }
+}
