@@ -48,9 +48,12 @@ namespace LotDSaveMan2 {
                     // file makes the indexer throw.
                     FileInfo profiletest = prdir.GetFiles("*.mtd")[0];
                     StreamReader test = new StreamReader(profiletest.FullName);
+                    bool isprofile = test.ReadToEnd().Contains("DATATYPE=PROFILE");
+                    // Closed at once: an open reader keeps the file from being saved later.
+                    test.Close();
                     // Folders whose first .mtd lacks this marker are skipped here; save folders
                     // are picked up later by the loader instead.
-                    if (test.ReadToEnd().Contains("DATATYPE=PROFILE")) {
+                    if (isprofile) {
                         Profile prof = mtdsys.parseProfile(profiletest.DirectoryName);
                         // The node key and Name are the folder name, and its text is the profile
                         // name. Tag carries the Profile that later selection and saving depend on.
@@ -64,7 +67,9 @@ namespace LotDSaveMan2 {
                 foreach (DirectoryInfo vsdir in virtualdirs) {
                     FileInfo profiletest = vsdir.GetFiles("*.mtd")[0];
                     StreamReader test = new StreamReader(profiletest.FullName);
-                    if (test.ReadToEnd().Contains("DATATYPE=PROFILE")) {
+                    bool isprofile = test.ReadToEnd().Contains("DATATYPE=PROFILE");
+                    test.Close();
+                    if (isprofile) {
                         Profile prof = mtdsys.parseProfile(profiletest.DirectoryName);
                         TreeNode node = treeView.Nodes[1].Nodes.Add(profiletest.Directory.Name, prof.Name);
                         node.Name = profiletest.Directory.Name;
