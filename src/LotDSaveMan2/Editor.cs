@@ -29,8 +29,8 @@ namespace LotDSaveMan2 {
 
         private void Editor_Load(object sender, EventArgs e) {
             // The PF root node is added before the VS root, which is why CollectProfiles uses
-            // Nodes[0] for PF. If there are no PF folders but there are VS folders, the VS root
-            // becomes Nodes[0] while CollectProfiles still indexes Nodes[1].
+            // Nodes[0] for PF. The VS profiles go under the last root added, which is Nodes[0]
+            // when there are no PF folders.
             if (programdirs.Length > 0) {
                 treeView.Nodes.Add("PF Saves");
                 CollectProfiles("PF");
@@ -71,7 +71,7 @@ namespace LotDSaveMan2 {
                     test.Close();
                     if (isprofile) {
                         Profile prof = mtdsys.parseProfile(profiletest.DirectoryName);
-                        TreeNode node = treeView.Nodes[1].Nodes.Add(profiletest.Directory.Name, prof.Name);
+                        TreeNode node = treeView.Nodes[treeView.Nodes.Count - 1].Nodes.Add(profiletest.Directory.Name, prof.Name);
                         node.Name = profiletest.Directory.Name;
                         node.Tag = prof;
 

@@ -80,6 +80,20 @@ namespace LotDSaveMan2.Tests {
         }
 
         [Fact]
+        public void VirtualStoreProfilesOpenWhenProgramFilesHasNoFolders() {
+            using (SaveFolder saves = new SaveFolder()) {
+                saves.AddProfile(saves.Virtuals, "P1", "Alice");
+                saves.AddSave(saves.Virtuals, "S1", "Alice", "Bridge", "L03-01:22:45-A");
+                using (Editor editor = Open(saves)) {
+                    TreeNode root = Find<TreeView>(editor, "treeView").Nodes.Cast<TreeNode>().Single();
+                    Assert.Equal("VS Saves", root.Text);
+                    Select(editor, root.Nodes[0]);
+                    Assert.Equal(new[] { "Bridge" }, Titles(Find<DataGridView>(editor, "DataGV")));
+                }
+            }
+        }
+
+        [Fact]
         public void SavingTheSelectedProfileWritesItsFolderWithABackup() {
             using (SaveFolder saves = new SaveFolder()) {
                 string dir = saves.AddProfile(saves.Programs, "P1", "Alice");
