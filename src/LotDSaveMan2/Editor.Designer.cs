@@ -232,7 +232,7 @@ namespace LotDSaveMan2 {
             // 
             // helpProvider
             // 
-            this.helpProvider.HelpNamespace = "C:\\Users\\jdoe\\Documents\\Visual Studio 2008\\Projects\\LotDSaveMan2\\LotDSaveMan2\\help\\savemanhelp.chm";
+            this.helpProvider.HelpNamespace = "help\\savemanhelp.chm";
             // 
             // Editor
             // 

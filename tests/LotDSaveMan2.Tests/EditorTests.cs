@@ -171,5 +171,15 @@ namespace LotDSaveMan2.Tests {
                 about.Close();
             }
         }
+
+        [Fact]
+        public void HelpNamesTheCompiledHelpFileShippedWithTheProgram() {
+            using (SaveFolder saves = new SaveFolder())
+            using (Editor editor = Open(saves)) {
+                HelpProvider help = (HelpProvider)typeof(Editor).GetField("helpProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+                string file = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, help.HelpNamespace);
+                Assert.Equal("ITSF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file), 0, 4));
+            }
+        }
     }
 }
