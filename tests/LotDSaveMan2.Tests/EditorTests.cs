@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MTDManager;
+using MTDManager.Torvavia.PropComp;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -146,6 +147,12 @@ namespace LotDSaveMan2.Tests {
                     grid.Sort(grid.Columns["TimeInGame"], ListSortDirection.Descending);
                     Assert.Equal(new[] { "Church", "Bridge", "Alley" }, Titles(grid));
                 }
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(typeof(SaveFile));
+                PropertyComparer<SaveFile> comparer = new PropertyComparer<SaveFile>(properties["Title"], ListSortDirection.Ascending);
+                comparer.SetPropertyAndDirection(properties["IsAutoSave"], ListSortDirection.Descending);
+                SaveFile autosave = new SaveFile();
+                autosave.IsAutoSave = true;
+                Assert.True(comparer.Compare(autosave, new SaveFile()) < 0);
             }
         }
 

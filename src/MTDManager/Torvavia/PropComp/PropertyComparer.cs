@@ -15,7 +15,7 @@ namespace MTDManager.Torvavia.PropComp
         /// <summary>
         /// The default comparer for the property's type.
         /// </summary>
-        private readonly IComparer comparer;
+        private IComparer comparer;
         private PropertyDescriptor propertyDescriptor;
         private int reverse;
 
@@ -49,6 +49,7 @@ namespace MTDManager.Torvavia.PropComp
         private void SetPropertyDescriptor(PropertyDescriptor descriptor)
         {
             propertyDescriptor = descriptor;
+            comparer = (IComparer)typeof(Comparer<>).MakeGenericType(descriptor.PropertyType).InvokeMember("Default", BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
         }
         /// <summary>
         /// Sets the sorting direction for this object.
@@ -66,8 +67,7 @@ namespace MTDManager.Torvavia.PropComp
         /// <param name="direction">The sorting direction to set.</param>
         public void SetPropertyAndDirection(PropertyDescriptor descriptor, ListSortDirection direction)
         {
-            // The comparer built in the constructor is kept, so the new property's values are
-            // compared with the default comparer of the original property type.
+            // The default comparer is fetched again for the new property's type.
             SetPropertyDescriptor(descriptor);
             SetListSortDirection(direction);
         }

@@ -41,8 +41,6 @@ namespace MTDManager.Torvavia.SortBindList
         /// <param name="direction">The sorting direction.</param>
         protected override void ApplySortCore(PropertyDescriptor prop, ListSortDirection direction)
         {
-            // A new comparer each time: PropertyComparer keeps the comparer of the first
-            // property type it was given.
             List<T> items = (List<T>)Items;
             items.Sort(new PropertyComparer<T>(prop, direction));
             sortProperty = prop;
