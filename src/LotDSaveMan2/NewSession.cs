@@ -51,7 +51,7 @@ namespace LotDSaveMan2 {
             FolderBrowserDialog d = new FolderBrowserDialog();
             d.Description = "Select where Saves folder is located, by default in the LotD program files folder.";
             d.RootFolder = Environment.SpecialFolder.ProgramFiles;
-            d.SelectedPath = "C:\\Program Files\\Groove Games\\Land Of The Dead\\Saved";
+            d.SelectedPath = "C:\\Program Files\\Groove Games\\Land Of The Dead\\Saves";
             d.ShowDialog();
 
             prgmpath_text.Text = d.SelectedPath;
