@@ -209,6 +209,7 @@ namespace LotDSaveMan2 {
             this.loaderWorker.WorkerReportsProgress = true;
             this.loaderWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.loaderWorker_DoWork);
             this.loaderWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.loaderWorker_ProgressChanged);
+            this.loaderWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.loaderWorker_RunWorkerCompleted);
             // 
             // saveSaves
             // 

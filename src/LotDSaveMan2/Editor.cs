@@ -13,7 +13,7 @@ namespace LotDSaveMan2 {
         private SortableBindingList<SaveFile> savefiles = new SortableBindingList<SaveFile>();
         private DirectoryInfo[] programdirs;
         private DirectoryInfo[] virtualdirs;
-        private List<int> savestocompose = new List<int>();
+        private List<SaveFile> savestocompose = new List<SaveFile>();
 
         /// <summary>
         /// Both arrays hold one subfolder per profile or save. The grid shows only columns defined
@@ -81,20 +81,25 @@ namespace LotDSaveMan2 {
         }
 
         private void treeView_AfterSelect(object sender, TreeViewEventArgs e) {
-            // The root nodes have no Tag, so selecting them does nothing. Calling RunWorkerAsync
-            // while a previous load is still running throws.
+            // The root nodes have no Tag, so selecting them does nothing. A load still running
+            // is left to finish; its completed handler then loads the profile selected now.
             if (e.Node.Tag != null) {
-                savefiles.Clear();
                 Profile selprof = (Profile)e.Node.Tag;
                 profileProperties.SelectedObject = selprof;
                 saveprof.Enabled = true;
-                loaderWorker.RunWorkerAsync(selprof);
+                if (!loaderWorker.IsBusy) {
+                    savefiles.Clear();
+                    loaderWorker.RunWorkerAsync(selprof);
+                }
             }
         }
 
         private void saveprof_Click(object sender, EventArgs e) {
-            mtdsys.composeProfile((Profile)treeView.SelectedNode.Tag);
-            MessageBox.Show("The profile has been saved, with a backup copy alongside it.");
+            // The profile in the property grid, which stays there when a root node is selected.
+            if (mtdsys.composeProfile((Profile)profileProperties.SelectedObject))
+                MessageBox.Show("The profile has been saved, with a backup copy alongside it.");
+            else
+                MessageBox.Show("Unable to save the profile.");
         }
 
         /// <summary>
@@ -103,6 +108,7 @@ namespace LotDSaveMan2 {
         /// </summary>
         private void loaderWorker_DoWork(object sender, DoWorkEventArgs e) {
             Profile prof = (Profile)e.Argument;
+            e.Result = prof;
             int i = 0;
             if (prof.Directory.Contains("VirtualStore")) {
                 foreach (DirectoryInfo saveloc in virtualdirs) {
@@ -150,13 +156,24 @@ namespace LotDSaveMan2 {
                 savefiles.Add((SaveFile)e.UserState);
         }
 
+        private void loaderWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (e.Error != null) {
+                MessageBox.Show("Unable to load all saves: " + e.Error.Message);
+            } else if (e.Result != profileProperties.SelectedObject) {
+                // Another profile was selected during the load.
+                savefiles.Clear();
+                loaderWorker.RunWorkerAsync(profileProperties.SelectedObject);
+            }
+        }
+
         /// <summary>
-        /// Edits are tracked by row index, not by object. Sorting or deleting rows afterwards can
-        /// make an index point at a different save or past the end.
+        /// Edits are tracked by save, not by row index, so sorting, deleting rows or selecting
+        /// another profile afterwards does not change which saves are written.
         /// </summary>
         private void DataGV_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
-            if (!savestocompose.Contains(e.RowIndex))
-                savestocompose.Add(e.RowIndex);
+            SaveFile edited = (SaveFile)DataGV.Rows[e.RowIndex].DataBoundItem;
+            if (!savestocompose.Contains(edited))
+                savestocompose.Add(edited);
 
             if (savestocompose.Count > 0) {
                 saveSaves.Text = "Save changes to " + savestocompose.Count + " saves";
@@ -186,12 +203,10 @@ namespace LotDSaveMan2 {
 
         private void saveSaves_Click(object sender, EventArgs e) {
             int fails = 0;
-            foreach (int i in savestocompose) {
-                // Indexes beyond the current list are counted as failures instead of throwing.
-                SaveFile save = (i >= 0 && i < savefiles.Count) ? savefiles[i] : null;
-                if (save != null)
-                    mtdsys.composeSaveFile(save);
-                else
+            foreach (SaveFile save in savestocompose) {
+                // A save that cannot be written, such as one whose folder is deleted, counts as
+                // a failure.
+                if (!mtdsys.composeSaveFile(save))
                     fails++;
             }
             if(fails > 0)

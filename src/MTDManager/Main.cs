@@ -82,7 +82,8 @@ namespace MTDManager
         /// Compose a file using settings from a profile.
         /// </summary>
         /// <param name="prof">The profile to compose the file from.</param>
-		public void composeProfile(Profile prof)
+        /// <returns>Whether the file was written.</returns>
+		public bool composeProfile(Profile prof)
 		{
 			// Only these eight lines are written. Any other key present in the file that was read
 			// is not carried over.
@@ -101,15 +102,17 @@ namespace MTDManager
 			if (File.Exists(prof.Directory + "\\meta.mtd"))
 				File.Copy(prof.Directory + "\\meta.mtd", prof.Directory + "\\meta.mtd.bak", true);
 
-			// A failed write is swallowed and the caller gets no signal. The .bak copy from the
-			// step above still holds the previous contents.
+			// A failed write returns false. The .bak copy from the step above still holds the
+			// previous contents.
 			try
 			{
 				File.WriteAllLines(prof.Directory + "\\meta.mtd", metafile);
 			}
 			catch (Exception)
 			{
+				return false;
 			}
+			return true;
 		}
 
         /// <summary>
@@ -171,10 +174,9 @@ namespace MTDManager
 
             return sf;
 		}
-        public void composeSaveFile(SaveFile prof)
+        public bool composeSaveFile(SaveFile prof)
         {
-			// Same backup and silent-failure behaviour as composeProfile, with seven lines in this
-			// fixed order.
+			// Same backup and result as composeProfile, with seven lines in this fixed order.
 			String[] metafile = new String[7];
 			metafile[0] = prof.Weirdnumber.ToString();
 			metafile[1] = "AUTOSAVE=" + prof.IsAutoSave;
@@ -193,7 +195,9 @@ namespace MTDManager
 			}
 			catch (Exception)
 			{
+				return false;
 			}
+			return true;
         }
 		/// <summary>
 		/// Completely remove a save file from the computer.

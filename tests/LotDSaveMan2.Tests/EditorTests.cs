@@ -33,6 +33,21 @@ namespace LotDSaveMan2.Tests {
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Clicks a button whose handler shows a message box, and closes the box with the answer.
+        /// </summary>
+        private static void ClickAndAnswer(Button button, DialogResult answer) {
+            using (Timer timer = new Timer()) {
+                timer.Interval = 100;
+                timer.Tick += (sender, e) => {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        form.DialogResult = answer;
+                };
+                timer.Start();
+                button.PerformClick();
+            }
+        }
+
         private static string[] Titles(DataGridView grid) {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => ((SaveFile)r.DataBoundItem).Title).ToArray();
         }
@@ -69,8 +84,12 @@ namespace LotDSaveMan2.Tests {
                 saves.AddSave(saves.Programs, "S1", "Alice", "Bridge", "L03-01:22:45-A");
                 saves.AddSave(saves.Programs, "S2", "Bob", "Farm", "L05-02:00:00-Q");
                 saves.AddSave(saves.Virtuals, "S3", "Alice", "Elsewhere", "L01-00:10:05-A");
+                saves.AddProfile(saves.Programs, "P2", "Bob");
                 using (Editor editor = Open(saves)) {
-                    Select(editor, Find<TreeView>(editor, "treeView").Nodes[0].Nodes[0]);
+                    TreeNode[] nodes = Find<TreeView>(editor, "treeView").Nodes[0].Nodes.Cast<TreeNode>().ToArray();
+                    // Bob's load is still running when Alice is selected.
+                    Find<TreeView>(editor, "treeView").SelectedNode = nodes.Single(n => n.Text == "Bob");
+                    Select(editor, nodes.Single(n => n.Text == "Alice"));
                     Assert.Equal("Alice", ((Profile)Find<PropertyGrid>(editor, "profileProperties").SelectedObject).Name);
                     DataGridView grid = Find<DataGridView>(editor, "DataGV");
                     Assert.Equal(new[] { "Bridge" }, Titles(grid));
@@ -102,11 +121,14 @@ namespace LotDSaveMan2.Tests {
                     Select(editor, Find<TreeView>(editor, "treeView").Nodes[0].Nodes[0]);
                     Profile profile = (Profile)Find<PropertyGrid>(editor, "profileProperties").SelectedObject;
                     profile.Difficulty = 2;
-                    // The button's own work, without the message box that follows it.
-                    new MTDSystems().composeProfile((Profile)Find<TreeView>(editor, "treeView").SelectedNode.Tag);
+                    // The profile stays in the property grid when its root is selected.
+                    Find<TreeView>(editor, "treeView").SelectedNode = Find<TreeView>(editor, "treeView").Nodes[0];
+                    ClickAndAnswer(Find<Button>(editor, "saveprof"), DialogResult.OK);
+                    Assert.Contains("DIFFLEVEL=2", File.ReadAllLines(Path.Combine(dir, "meta.mtd")));
+                    Assert.Contains("DIFFLEVEL=1", File.ReadAllLines(Path.Combine(dir, "meta.mtd.bak")));
+                    Directory.Delete(dir, true);
+                    Assert.False(new MTDSystems().composeProfile(profile));
                 }
-                Assert.Contains("DIFFLEVEL=2", File.ReadAllLines(Path.Combine(dir, "meta.mtd")));
-                Assert.Contains("DIFFLEVEL=1", File.ReadAllLines(Path.Combine(dir, "meta.mtd.bak")));
             }
         }
 
@@ -114,21 +136,33 @@ namespace LotDSaveMan2.Tests {
         public void EditedSavesAreWrittenByTheSaveButton() {
             using (SaveFolder saves = new SaveFolder()) {
                 saves.AddProfile(saves.Programs, "P1", "Alice");
-                string dir = saves.AddSave(saves.Programs, "S1", "Alice", "Bridge", "L03-01:22:45-A");
+                saves.AddSave(saves.Programs, "S1", "Alice", "Bridge", "L03-01:22:45-A");
+                string dir = saves.AddSave(saves.Programs, "S2", "Alice", "Alley", "L01-00:10:05-A");
                 using (Editor editor = Open(saves)) {
                     Select(editor, Find<TreeView>(editor, "treeView").Nodes[0].Nodes[0]);
                     DataGridView grid = Find<DataGridView>(editor, "DataGV");
+                    grid.Sort(grid.Columns["Title"], ListSortDirection.Ascending);
                     grid.CurrentCell = grid.Rows[0].Cells["Title"];
                     grid.BeginEdit(true);
                     grid.EditingControl.Text = "Tunnel";
                     grid.EndEdit();
                     Button saveSaves = Find<Button>(editor, "saveSaves");
                     Assert.Equal("Save changes to 1 saves", saveSaves.Text);
+                    // The edited save moves to the second row.
+                    grid.Sort(grid.Columns["Title"], ListSortDirection.Ascending);
                     saveSaves.PerformClick();
                     Assert.Equal("Saved 1 save(s).", saveSaves.Text);
+                    Assert.Contains("TITLE=Tunnel", File.ReadAllLines(Path.Combine(dir, "meta.mtd")));
+                    Assert.Contains("TITLE=Alley", File.ReadAllLines(Path.Combine(dir, "meta.mtd.bak")));
+                    // A save whose folder is gone is not counted as saved.
+                    grid.CurrentCell = grid.Rows[1].Cells["Title"];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "Cellar";
+                    grid.EndEdit();
+                    Directory.Delete(dir, true);
+                    ClickAndAnswer(saveSaves, DialogResult.OK);
+                    Assert.Equal("Saved 0 save(s).", saveSaves.Text);
                 }
-                Assert.Contains("TITLE=Tunnel", File.ReadAllLines(Path.Combine(dir, "meta.mtd")));
-                Assert.Contains("TITLE=Bridge", File.ReadAllLines(Path.Combine(dir, "meta.mtd.bak")));
             }
         }
 
