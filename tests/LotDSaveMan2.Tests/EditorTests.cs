@@ -48,6 +48,13 @@ namespace LotDSaveMan2.Tests {
             }
         }
 
+        private static void EditTitle(DataGridView grid, int row, string title) {
+            grid.CurrentCell = grid.Rows[row].Cells["Title"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = title;
+            grid.EndEdit();
+        }
+
         private static string[] Titles(DataGridView grid) {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => ((SaveFile)r.DataBoundItem).Title).ToArray();
         }
@@ -86,9 +93,10 @@ namespace LotDSaveMan2.Tests {
                 saves.AddSave(saves.Virtuals, "S3", "Alice", "Elsewhere", "L01-00:10:05-A");
                 saves.AddProfile(saves.Programs, "P2", "Bob");
                 using (Editor editor = Open(saves)) {
-                    TreeNode[] nodes = Find<TreeView>(editor, "treeView").Nodes[0].Nodes.Cast<TreeNode>().ToArray();
+                    TreeView tree = Find<TreeView>(editor, "treeView");
+                    TreeNode[] nodes = tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray();
                     // Bob's load is still running when Alice is selected.
-                    Find<TreeView>(editor, "treeView").SelectedNode = nodes.Single(n => n.Text == "Bob");
+                    tree.SelectedNode = nodes.Single(n => n.Text == "Bob");
                     Select(editor, nodes.Single(n => n.Text == "Alice"));
                     Assert.Equal("Alice", ((Profile)Find<PropertyGrid>(editor, "profileProperties").SelectedObject).Name);
                     DataGridView grid = Find<DataGridView>(editor, "DataGV");
@@ -142,10 +150,7 @@ namespace LotDSaveMan2.Tests {
                     Select(editor, Find<TreeView>(editor, "treeView").Nodes[0].Nodes[0]);
                     DataGridView grid = Find<DataGridView>(editor, "DataGV");
                     grid.Sort(grid.Columns["Title"], ListSortDirection.Ascending);
-                    grid.CurrentCell = grid.Rows[0].Cells["Title"];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = "Tunnel";
-                    grid.EndEdit();
+                    EditTitle(grid, 0, "Tunnel");
                     Button saveSaves = Find<Button>(editor, "saveSaves");
                     Assert.Equal("Save changes to 1 saves", saveSaves.Text);
                     // The edited save moves to the second row.
@@ -155,10 +160,7 @@ namespace LotDSaveMan2.Tests {
                     Assert.Contains("TITLE=Tunnel", File.ReadAllLines(Path.Combine(dir, "meta.mtd")));
                     Assert.Contains("TITLE=Alley", File.ReadAllLines(Path.Combine(dir, "meta.mtd.bak")));
                     // A save whose folder is gone is not counted as saved.
-                    grid.CurrentCell = grid.Rows[1].Cells["Title"];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = "Cellar";
-                    grid.EndEdit();
+                    EditTitle(grid, 1, "Cellar");
                     Directory.Delete(dir, true);
                     ClickAndAnswer(saveSaves, DialogResult.OK);
                     Assert.Equal("Saved 0 save(s).", saveSaves.Text);

@@ -21,11 +21,7 @@ namespace MTDManager.Torvavia.PropComp
 
         public PropertyComparer(PropertyDescriptor property, ListSortDirection direction)
         {
-            propertyDescriptor = property;
-            // The property type is only known at run time, so Comparer<>.Default is fetched
-            // through reflection. It also implements the non-generic IComparer used below.
-            Type comparerForPropertyType = typeof(Comparer<>).MakeGenericType(property.PropertyType);
-            comparer = (IComparer)comparerForPropertyType.InvokeMember("Default", BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
+            SetPropertyDescriptor(property);
             SetListSortDirection(direction);
         }
 
@@ -43,13 +39,16 @@ namespace MTDManager.Torvavia.PropComp
         }
 
         /// <summary>
-        /// Sets the property descriptor for this object.
+        /// Sets the property descriptor for this object, with the default comparer of its type.
         /// </summary>
         /// <param name="descriptor">The property descriptor to set.</param>
         private void SetPropertyDescriptor(PropertyDescriptor descriptor)
         {
             propertyDescriptor = descriptor;
-            comparer = (IComparer)typeof(Comparer<>).MakeGenericType(descriptor.PropertyType).InvokeMember("Default", BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
+            // The property type is only known at run time, so Comparer<>.Default is fetched
+            // through reflection. It also implements the non-generic IComparer used in Compare.
+            Type comparerForPropertyType = typeof(Comparer<>).MakeGenericType(descriptor.PropertyType);
+            comparer = (IComparer)comparerForPropertyType.InvokeMember("Default", BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
         }
         /// <summary>
         /// Sets the sorting direction for this object.
