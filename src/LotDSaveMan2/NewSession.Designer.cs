@@ -30,7 +30,7 @@ namespace LotDSaveMan2 {
             this.prgmpath_text.Size = new System.Drawing.Size(231, 20);
             this.prgmpath_text.TabIndex = 0;
             this.prgmpath_text.Text = "C:\\Program Files\\Groove Games\\Land Of The Dead\\Saves";
-            this.prgmpath_text.Leave += new System.EventHandler(this.prgmpath_text_TextChanged);
+            this.prgmpath_text.Leave += new System.EventHandler(this.prgmpath_text_Leave);
             // 
             // groupBox1
             // 

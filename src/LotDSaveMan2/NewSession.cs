@@ -33,10 +33,10 @@ namespace LotDSaveMan2 {
         }
 
         /// <summary>
-        /// Wired to the text box's Leave event, not TextChanged, so the check runs once when focus
-        /// leaves. A bad path is only reported and is still stored.
+        /// Runs once when focus leaves the text box, not on each keystroke. A bad path is only
+        /// reported and is still stored.
         /// </summary>
-        private void prgmpath_text_TextChanged(object sender, EventArgs e) {
+        private void prgmpath_text_Leave(object sender, EventArgs e) {
             prgmpath = new DirectoryInfo(prgmpath_text.Text);
             if (!prgmpath.Exists) {
                 MessageBox.Show("Program files path: Invalid path entered!");
