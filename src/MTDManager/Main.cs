@@ -174,24 +174,24 @@ namespace MTDManager
 
             return sf;
 		}
-        public bool composeSaveFile(SaveFile prof)
+        public bool composeSaveFile(SaveFile sf)
         {
 			// Same backup and result as composeProfile, with seven lines in this fixed order.
 			String[] metafile = new String[7];
-			metafile[0] = prof.Weirdnumber.ToString();
-			metafile[1] = "AUTOSAVE=" + prof.IsAutoSave;
-			metafile[2] = "CONTAINERNAME=" + prof.FullName;
-			metafile[3] = "DATATYPE=" + prof.Datatype;
-			metafile[4] = "OWNER=" + prof.Owner;
-			metafile[5] = "QUICKSAVE=" + prof.IsQuickSave;
-			metafile[6] = "TITLE=" + prof.Title;
+			metafile[0] = sf.Weirdnumber.ToString();
+			metafile[1] = "AUTOSAVE=" + sf.IsAutoSave;
+			metafile[2] = "CONTAINERNAME=" + sf.FullName;
+			metafile[3] = "DATATYPE=" + sf.Datatype;
+			metafile[4] = "OWNER=" + sf.Owner;
+			metafile[5] = "QUICKSAVE=" + sf.IsQuickSave;
+			metafile[6] = "TITLE=" + sf.Title;
 
-			if (File.Exists(prof.Directory + "\\meta.mtd"))
-				File.Copy(prof.Directory + "\\meta.mtd", prof.Directory + "\\meta.mtd.bak", true);
+			if (File.Exists(sf.Directory + "\\meta.mtd"))
+				File.Copy(sf.Directory + "\\meta.mtd", sf.Directory + "\\meta.mtd.bak", true);
 
 			try
 			{
-				File.WriteAllLines(prof.Directory + "\\meta.mtd", metafile);
+				File.WriteAllLines(sf.Directory + "\\meta.mtd", metafile);
 			}
 			catch (Exception)
 			{
